@@ -70,7 +70,7 @@ public class Yawnemoji : SimpleCard
         }
     };
     // ──────────────── APPLY MODIFIERS ─────────────────────────────────────────
-    public virtual void SetupCard(CardInfo cardInfo,
+    public override void SetupCard(CardInfo cardInfo,
                                    Gun gun,
                                    ApplyCardStats cardStats,
                                    CharacterStatModifiers statModifiers,

@@ -62,7 +62,7 @@ public class thinkingemoji : SimpleCard
         }
     };
     // ──────────────── APPLY MODIFIERS ─────────────────────────────────────────
-    public virtual void SetupCard(CardInfo cardInfo,
+    public override void SetupCard(CardInfo cardInfo,
                                    Gun gun,
                                    ApplyCardStats cardStats,
                                    CharacterStatModifiers statModifiers,

@@ -40,6 +40,31 @@ namespace RalvaRen.Tests
             }
         }
 
+        // A row a card: a value its SetupCard writes on the Gun, CharacterStatModifiers or Block of
+        // the card that loading the plugin built.
+        [Theory]
+        [InlineData(typeof(PrivinoGun), "reflects", 100f)]
+        [InlineData(typeof(PrivinoBullet), "projectileSpeed", 50f)]
+        [InlineData(typeof(EMERGENCYFROGSITUATION), "health", 11f)]
+        [InlineData(typeof(Nerd), "reloadTime", 0.9f)]
+        [InlineData(typeof(Basketball), "cdMultiplier", 0f)]
+        [InlineData(typeof(nuhuh), "attackSpeed", 2f)]
+        [InlineData(typeof(thinkingemoji), "ammo", -10f)]
+        [InlineData(typeof(Owlemoji), "bursts", 3f)]
+        [InlineData(typeof(Yawnemoji), "reloadTime", 100f)]
+        [InlineData(typeof(Happyemoji), "damage", 1.1f)]
+        [InlineData(typeof(cryemoji), "health", 1.5f)]
+        [InlineData(typeof(dissapointed), "ammo", -3f)]
+        public void EachCardCarriesTheValuesItsSetupWrites(Type cardType, string field, float value)
+        {
+            Assert.NotNull(Plugin);
+            GameObject card = CardRegistry.GetCard(cardType).gameObject;
+            MonoBehaviour[] components = { card.GetComponent<Gun>(), card.GetComponent<CharacterStatModifiers>(), card.GetComponent<Block>() };
+            MonoBehaviour component = Array.Find(components, c => c.GetType().GetField(field) != null);
+
+            Assert.Equal(value, Convert.ToSingle(component.GetType().GetField(field).GetValue(component)));
+        }
+
         [Fact]
         public void GetCardOfACardNeverBuiltIsNull()
         {

@@ -34,7 +34,7 @@ namespace RalvaRen {
         /// Each entry writes its value straight into the field; nothing here multiplies or adds to
         /// what was there.
         /// </summary>
-        public virtual void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
+        public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
             Dictionary<string, Action<float>> actions = new Dictionary<string, Action<float>>();
             actions.Add("damage", delegate (float val) { gun.damage = val; });
             actions.Add("health", delegate (float val) { statModifiers.health = val; });

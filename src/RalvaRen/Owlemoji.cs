@@ -40,7 +40,7 @@ namespace RalvaRen {
             }
         }
 
-        public virtual void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
+        public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
             Dictionary<string, Action<float>> actions = new Dictionary<string, Action<float>>();
             actions.Add("damage", delegate (float val) { gun.damage = val; });
             actions.Add("health", delegate (float val) { statModifiers.health = val; });

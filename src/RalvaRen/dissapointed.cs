@@ -62,7 +62,7 @@ namespace RalvaRen {
         /// Every setter assigns the value directly, so calling the same key twice keeps only the
         /// last value.
         /// </summary>
-        public virtual void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
+        public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
             Dictionary<string, Action<float>> actions = new Dictionary<string, Action<float>>();
             actions.Add("damage", delegate (float val) { gun.damage = val; });
             actions.Add("health", delegate (float val) { statModifiers.health = val; });
