@@ -7,7 +7,7 @@ namespace RalvaRen {
     /// BepInEx reads the plugin GUID, name and version from this attribute; ModId is also used as
     /// the Harmony id in Start.
     /// </summary>
-    [BepInPlugin(ModId, ModName, "0.1.0")]
+    [BepInPlugin(ModId, ModName, ModVersion)]
     [BepInProcess("Rounds.exe")]
     public class RalvaRenPlugin : BaseUnityPlugin {
         private const string ModId = "com.privino.rounds.mod";
