@@ -78,7 +78,7 @@ public class Yawnemoji : SimpleCard
     {
         // Only the damage, attackSpeed, health, reload and ammo entries are called; the rest stay
         // unused, and an unknown key throws KeyNotFoundException.
-        var m = new Dictionary<string, Action<float>>
+        var actions = new Dictionary<string, Action<float>>
         {
             { "damage"           , val => gun.damage           = val },
             { "health"  , val => statModifiers.health  = val },
@@ -93,13 +93,13 @@ public class Yawnemoji : SimpleCard
         };
         // These calls set the values directly and do not stack. Damage 100 is "+9900%", because 1
         // + 99 = 100 times the base.
-        m["damage"]           .Invoke(100);
-        m["attackSpeed"]          .Invoke(100);
+        actions["damage"].Invoke(100);
+        actions["attackSpeed"].Invoke(100);
         // A health of 0.5 equals the displayed "-50%".
-        m["health"]  .Invoke(0.5f);
+        actions["health"].Invoke(0.5f);
         // Reload 100 sets reloadTime to 100 times the base, which is the negative "+9900%" shown
         // to players.
-        m["reload"]             .Invoke(100);
-        m["ammo"]                  .Invoke(-100);
+        actions["reload"].Invoke(100);
+        actions["ammo"].Invoke(-100);
     }
 }

@@ -70,7 +70,7 @@ public class thinkingemoji : SimpleCard
     {
         // Maps short keys to setters on the gun or stat modifiers; only four keys are used below,
         // and a misspelled key throws KeyNotFoundException.
-        var m = new Dictionary<string, Action<float>>
+        var actions = new Dictionary<string, Action<float>>
         {
             { "damage"           , val => gun.damage           = val },
             { "health"  , val => statModifiers.health  = val },
@@ -85,10 +85,10 @@ public class thinkingemoji : SimpleCard
         };
         // Each call assigns the value outright instead of adding to it, so "+500%" shows up as 6
         // (the base 1 plus 5 times 1).
-        m["damage"]           .Invoke(6);
-        m["health"]  .Invoke(5);
-        m["reload"]             .Invoke(.5f);
+        actions["damage"].Invoke(6);
+        actions["health"].Invoke(5);
+        actions["reload"].Invoke(.5f);
         // Ammo is cast to int and gets -10, which matches the "-10" text line.
-        m["ammo"]                  .Invoke(-10);
+        actions["ammo"].Invoke(-10);
     }
 }
