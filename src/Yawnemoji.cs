@@ -69,7 +69,6 @@ public class Yawnemoji : SimpleCard
             }
         }
     };
-    // ──────────────── APPLY MODIFIERS ─────────────────────────────────────────
     public override void SetupCard(CardInfo cardInfo,
                                    Gun gun,
                                    ApplyCardStats cardStats,

@@ -61,7 +61,6 @@ public class thinkingemoji : SimpleCard
             }
         }
     };
-    // ──────────────── APPLY MODIFIERS ─────────────────────────────────────────
     public override void SetupCard(CardInfo cardInfo,
                                    Gun gun,
                                    ApplyCardStats cardStats,
