@@ -50,9 +50,7 @@ namespace RalvaRen {
             actions.Add("bulletSpeed", delegate (float val) { gun.projectileSpeed = val; });
             actions.Add("bulletSize", delegate (float val) { gun.projectileSize = val; });
             actions.Add("ammoReg", delegate (float val) { gun.ammoReg = val; });
-            // This is the only file where the block cooldown key is "coolDown"; PrivinoGun uses
-            // "blockCooldown" for the same field.
-            actions.Add("coolDown", delegate (float val) { block.cdMultiplier = val; });
+            actions.Add("blockCooldown", delegate (float val) { block.cdMultiplier = val; });
             actions["damage"].Invoke(100f);
             actions["health"].Invoke(6f);
             actions["reload"].Invoke(.5f);
@@ -65,7 +63,7 @@ namespace RalvaRen {
             actions["bursts"].Invoke(3);
             actions["bulletSize"].Invoke(.5f);
             // A zero here stores 0 in block.cdMultiplier.
-            actions["coolDown"].Invoke(0f);
+            actions["blockCooldown"].Invoke(0f);
             actions["ammoReg"].Invoke(1000);
 
         }

@@ -40,8 +40,6 @@ namespace RalvaRen {
             actions.Add("attackSpeed", delegate (float val) { gun.attackSpeed = val; });
             actions.Add("bounces", delegate (float val) { gun.reflects = (int)val; });
             actions.Add("bulletSpeed", delegate (float val) { gun.projectileSpeed = val; });
-            // This file uses the key "blockCooldown" for block.cdMultiplier, while options.cs uses
-            // "coolDown" for the same field.
             actions.Add("blockCooldown", delegate (float val) { block.cdMultiplier = val; });
             actions["damage"].Invoke(100F);
             actions["health"].Invoke(0.1F);
