@@ -34,11 +34,11 @@ namespace RalvaRen
         public static CardInfo GetCard<T>() where T : CustomCard
         {
             // Returns null when T was never built or its build callback has not run yet.
-            return storedCardInfo.TryGetValue(typeof(T), out CardInfo CardInfo) ? CardInfo : null;
+            return storedCardInfo.TryGetValue(typeof(T), out CardInfo cardInfo) ? cardInfo : null;
         }
-        public static CardInfo GetCard(Type T)
+        public static CardInfo GetCard(Type type)
         {
-            return storedCardInfo.TryGetValue(T, out CardInfo CardInfo) ? CardInfo : null;
+            return storedCardInfo.TryGetValue(type, out CardInfo cardInfo) ? cardInfo : null;
         }
 
         private static Dictionary<Type, CardInfo> storedCardInfo = new Dictionary<Type, CardInfo>();
